@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Builds the program and starts it on Mono from its output folder, under Xvfb when no display is set.
+set -e
+root="$(cd "$(dirname "$0")" && pwd)"
+dotnet build "$root/src/_3DReal_TimeStockExchangeQuoteStreamTicker" -nologo -v q >/dev/null
+cd "$root/src/_3DReal_TimeStockExchangeQuoteStreamTicker/bin/Debug/net48"
+export LANG=bg_BG.UTF-8 MONO_IOMAP=all
+if [ -z "$DISPLAY" ]; then
+	exec xvfb-run -a -s "-screen 0 1280x1024x24" mono _3DReal_TimeStockExchangeQuoteStreamTicker.exe "$@"
+fi
+exec mono _3DReal_TimeStockExchangeQuoteStreamTicker.exe "$@"
