@@ -24,7 +24,8 @@ namespace Tests
 		public static Process Start(string script, string args, int port)
 		{
 			Process p = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, script) + "\" " + args) { UseShellExecute = false });
-			AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { p.Kill(); } catch { } };
+			// test.sh stops what the run started, since the test host may end without cleaning up.
+			File.AppendAllText(Path.Combine(Ui.Directory, "standins.pid"), p.Id + "\n");
 			for (int i = 0; i < 100; i++)
 			{
 				try { new TcpClient("127.0.0.1", port).Close(); return p; }
