@@ -3,6 +3,7 @@
 root="$(cd "$(dirname "$0")" && pwd)"
 export LANG=bg_BG.UTF-8 MONO_IOMAP=all
 cd "$root"
+bash "$root/stubs/printer.sh"
 pids="$root/tests/bin/Debug/net48/standins.pid"
 rm -f "$pids"
 status=0

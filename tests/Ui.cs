@@ -38,7 +38,8 @@ namespace Tests
 					done.Set();
 				}
 			});
-			done.WaitOne();
+			if (!done.WaitOne(180000))
+				throw new TimeoutException("the UI thread did not finish the test in time");
 			if (error != null)
 				throw new Exception(error.Message, error);
 		}
