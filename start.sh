@@ -12,6 +12,7 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/110) 2>/dev/null; then
 	python3 "$root/stubs/mail/mail_server.py" &
 fi
 bash "$root/stubs/printer.sh"
+export MONO_HELP_VIEWER="$root/stubs/help_viewer.sh"
 export http_proxy=http://127.0.0.1:$quote_port
 cd "$root/src/_3DReal_TimeStockExchangeQuoteStreamTicker/bin/Debug/net48"
 export LANG=bg_BG.UTF-8 MONO_IOMAP=all
