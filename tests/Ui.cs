@@ -73,13 +73,54 @@ namespace Tests
 
 		public static T Get<T>(object o, string name)
 		{
-			return (T)o.GetType().GetField(name, All).GetValue(o);
+			for (Type t = o.GetType(); ; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
+				if (f != null)
+					return (T)f.GetValue(o);
+			}
 		}
 
 		public static object Call(object o, string name, params object[] args)
 		{
-			try { return o.GetType().GetMethod(name, All).Invoke(o, args); }
-			catch (TargetInvocationException e) { throw e.InnerException; }
+			for (Type t = o.GetType(); ; t = t.BaseType)
+			{
+				MethodInfo m = t.GetMethod(name, All | BindingFlags.DeclaredOnly);
+				if (m == null)
+					continue;
+				try { return m.Invoke(o, args); }
+				catch (TargetInvocationException e) { throw e.InnerException; }
+			}
+		}
+
+		// Answers the next message box with the button of that text; the list gets "caption|text".
+		public static System.Collections.Generic.List<string> AnswerMessage(string button)
+		{
+			System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+			Answer("MessageBoxForm", f =>
+			{
+				seen.Add(f.Text + "|" + Get<string>(f, "msgbox_text"));
+				foreach (Button b in Get<Button[]>(f, "buttons"))
+					if (b != null && b.Text.Replace("&", "") == button)
+					{
+						b.PerformClick();
+						return;
+					}
+			});
+			return seen;
+		}
+
+		// Answers the next file dialog with that file name and file type (1-based; 0 keeps it).
+		public static void AnswerFile(string path, int filterIndex)
+		{
+			Answer("DialogForm", f =>
+			{
+				object dialog = Get<object>(f, "owner");
+				if (filterIndex > 0)
+					Get<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = filterIndex - 1;
+				Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+				Get<Button>(dialog, "openSaveButton").PerformClick();
+			});
 		}
 
 		public static void Click(object form, string menuItem)
