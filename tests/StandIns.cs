@@ -23,6 +23,8 @@ namespace Tests
 
 		public static Process Start(string script, string args, int port)
 		{
+			try { new TcpClient("127.0.0.1", port).Close(); throw new Exception("port " + port + " is taken: stop what listens there"); }
+			catch (SocketException) { }
 			Process p = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, script) + "\" " + args) { UseShellExecute = false });
 			// test.sh stops what the run started, since the test host may end without cleaning up.
 			File.AppendAllText(Path.Combine(Ui.Directory, "standins.pid"), p.Id + "\n");
