@@ -101,6 +101,7 @@ namespace Tests
 				Ui.Pump(100);
 				Assert.Single(asked);
 				Assert.DoesNotContain(view, main.MdiChildren);
+				Assert.False(Ui.Get<MenuItem>(main, "menuItemSave").Visible);
 			});
 		}
 

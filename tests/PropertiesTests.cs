@@ -86,6 +86,7 @@ namespace Tests
 				options.tempChangeFontLastTrade = font;
 				Ok(options);
 				Assert.True(options.IsDisposed || !options.Visible);
+				Assert.True(Ui.Get<MenuItem>(main, "menuItemSave").Visible);
 				Assert.Equal("TS-MSFT_RTI-5_CP-3_Email-No", view.Text);
 				Assert.Equal(5 * 60 * 1000, view.classViewRefreshDownloadTimer.Interval);
 				Assert.True(view.classDoc.m_boolDirty);

@@ -3349,6 +3349,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			// Every close resets the flag to "make new", so each reopening starts fresh unless the
 			// caller sets the flag again.
 			base.OnClosed(e);
+
+			// Mono raises no MdiChildActivate when an MDI child closes, so the main window's
+			// commands are set for the child left active once this close has finished.
+			this.classMain.BeginInvoke(new MethodInvoker(this.classMain.IsEmptyParent));
 		} // End method OnClosed(System.EventArgs e) 
 	} //End public class ClassOptions : System.Windows.Forms.Form
 } //End namespace _3DReal_TimeStockExchangeQuoteStreamTicker

@@ -2372,6 +2372,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			}
 
 			base.OnClosed(e);
+
+			// Mono raises no MdiChildActivate when an MDI child closes, so the main window's
+			// commands are set for the child left active once this close has finished.
+			classMain.BeginInvoke(new MethodInvoker(classMain.IsEmptyParent));
 		}
 	}
 }
