@@ -101,7 +101,15 @@ namespace Tests
 				Assert.Equal(2, view.classDoc.m_uint16CountNumberAlertsEmail);
 				Ui.Call(view, "eventHandlerRefreshValues", null, EventArgs.Empty);
 				Assert.Equal(1, view.classDoc.m_uint16CountNumberAlertsEmail);
-				Assert.Equal(2, Directory.GetFiles(Mailbox).Length);
+				Ui.Call(view, "eventHandlerRefreshValues", null, EventArgs.Empty);
+				Ui.Call(view, "eventHandlerRefreshValues", null, EventArgs.Empty);
+				Assert.Equal(0, view.classDoc.m_uint16CountNumberAlertsEmail);
+				Assert.Equal(3, Directory.GetFiles(Mailbox).Length);
+				// A new day of the chart's clock restores the daily count.
+				view.classDoc.m_intDay = 1;
+				Ui.Call(view, "eventHandlerRefreshValues", null, EventArgs.Empty);
+				Assert.Equal(1439, view.classDoc.m_uint16CountNumberAlertsEmail);
+				Assert.Equal(4, Directory.GetFiles(Mailbox).Length);
 				view.classDoc.m_boolDirty = false;
 			});
 		}

@@ -74,6 +74,11 @@ namespace Tests
 				ClassMain main = QuoteChartTests.Main();
 				NotifyIcon icon = Ui.Get<NotifyIcon>(main, "notifyIcon");
 				Assert.False(icon.Visible);
+				// A caption press hides the window only when the cursor was last seen over the
+				// drawn tray icon, which it is not here.
+				Ui.Call(main, "WndProc", new object[] { Message.Create(main.Handle, 0xA0, new IntPtr(2), IntPtr.Zero) });
+				Ui.Call(main, "WndProc", new object[] { Message.Create(main.Handle, 0xA1, new IntPtr(2), IntPtr.Zero) });
+				Assert.True(main.Visible);
 				object[] message = { Message.Create(main.Handle, 0x112, new IntPtr(666777), IntPtr.Zero) };
 				Ui.Call(main, "WndProc", message);
 				Assert.False(main.Visible);
