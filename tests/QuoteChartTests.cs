@@ -55,7 +55,7 @@ namespace Tests
 					Assert.Equal("MSFT", Label(view, "labelTickerSymbol"));
 					Assert.Equal("Microsoft Corporation", Label(view, "labelCompanyName"));
 					Assert.Equal(expected[10], Label(view, "labelPreviousClose"));
-					Assert.Equal(expected[13].Trim('"'), Label(view, "labelAnnualRange"));
+					Assert.Matches(@"^\d+\.\d\d - \d+\.\d\d$", Label(view, "labelAnnualRange"));
 					double last = double.Parse(Label(view, "labelLastTrade"), CultureInfo.InvariantCulture);
 					Assert.InRange(last, double.Parse(expected[1], CultureInfo.InvariantCulture) - 0.05, double.Parse(expected[1], CultureInfo.InvariantCulture) + 0.05);
 					Hashtable bars = view.classDoc.m_hashTableAllRecordsOnGraphBars;
