@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using _3DReal_TimeStockExchangeQuoteStreamTicker;
 using Xunit;
@@ -28,14 +27,20 @@ namespace Tests
 			Ui.Get<TextBox>(options, box).Text = text;
 		}
 
+		// Clicks "Enable Notification", as a user does, and checks that it took.
+		public static void EnableNotification(ClassOptions options)
+		{
+			CheckBox enable = Ui.Get<CheckBox>(options, "checkBoxEnableNotificationEmail");
+			Ui.Call(enable, "OnClick", EventArgs.Empty);
+			Assert.True(enable.Checked);
+		}
+
 		// The options of a new query with notification on, the condition and the alert mode chosen.
 		static ClassOptions AlertQuery(ClassMain main, string condition, decimal number, bool alertsOn, decimal count)
 		{
 			ClassOptions options = QuoteChartTests.NewQuery(main);
 			options.comboBoxTickerSymbol.Text = "MSFT";
-			CheckBox enable = Ui.Get<CheckBox>(options, "checkBoxEnableNotificationEmail");
-			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(enable, new object[] { EventArgs.Empty });
-			Assert.True(enable.Checked);
+			EnableNotification(options);
 			Type(options, "textBoxSenderEmail", "alerts@example.com");
 			Type(options, "textBoxReceiverEmail", "trader@example.com");
 			Type(options, "textBoxSubjectEmail", "MSFT alert");

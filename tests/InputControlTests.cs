@@ -24,9 +24,7 @@ namespace Tests
 		static ClassOptions Options()
 		{
 			ClassOptions options = QuoteChartTests.NewQuery(QuoteChartTests.Main());
-			CheckBox enable = Ui.Get<CheckBox>(options, "checkBoxEnableNotificationEmail");
-			enable.Checked = true;
-			Ui.Call(options, "checkBoxEnableNotificationEmail_Click", enable, EventArgs.Empty);
+			EmailAlertTests.EnableNotification(options);
 			return options;
 		}
 
