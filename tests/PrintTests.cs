@@ -29,26 +29,34 @@ namespace Tests
 			{
 				ClassMain main = QuoteChartTests.Main();
 				ClassView view = QuoteChartTests.OpenChart(main, "MSFT", 1);
-				foreach (string f in Directory.Exists(Pdfs) ? Directory.GetFiles(Pdfs) : new string[0])
-					File.Delete(f);
-				Ui.Click(main, "menuItemPrint");
-				string pdf = null;
-				for (int i = 0; i < 300 && pdf == null; i++)
-				{
-					Ui.Pump(100);
-					pdf = Directory.Exists(Pdfs) ? Directory.GetFiles(Pdfs, "*.pdf").FirstOrDefault() : null;
-				}
-				Assert.NotNull(pdf);
-				Ui.Pump(1000);
-				string text = PdfText(pdf);
-				Assert.Contains(view.Text, text);
-				Assert.Contains(view.classDoc.m_strLastTrade, text);
+				PrintsThePage(main, view);
 				view.classDoc.m_boolDirty = false;
 			});
 		}
 
+		// Clicks Print and checks the PDF that the CUPS queue writes holds the chart's page.
+		static void PrintsThePage(ClassMain main, ClassView view)
+		{
+			foreach (string f in Directory.Exists(Pdfs) ? Directory.GetFiles(Pdfs) : new string[0])
+				File.Delete(f);
+			Ui.Click(main, "menuItemPrint");
+			string pdf = null;
+			for (int i = 0; i < 300 && pdf == null; i++)
+			{
+				Ui.Pump(100);
+				pdf = Directory.Exists(Pdfs) ? Directory.GetFiles(Pdfs, "*.pdf").FirstOrDefault() : null;
+			}
+			Assert.NotNull(pdf);
+			Ui.Pump(1000);
+			string text = PdfText(pdf);
+			Assert.Contains(view.Text, text);
+			Assert.Contains(view.classDoc.m_strLastTrade, text);
+		}
+
+		// Print and a second preview still render after a preview (Mono's preview keeps its own
+		// PrintController on the document unless the program puts the old one back).
 		[Fact]
-		public void PrintPreviewRendersThePageThroughPrintPage()
+		public void PrintPreviewRendersThePageAndLeavesPrintAndPreviewWorking()
 		{
 			StandIns.QuotesUp();
 			Ui.Run(() =>
@@ -57,11 +65,16 @@ namespace Tests
 				ClassView view = QuoteChartTests.OpenChart(main, "MSFT", 2);
 				int pages = 0;
 				Ui.Get<PrintDocument>(main, "printDocument").PrintPage += (s, e) => pages++;
-				bool shown = false;
-				Ui.Answer("PrintPreviewDialog", f => { shown = true; Ui.Pump(1500); f.Close(); });
-				Ui.Click(main, "menuItemPrintPreview");
-				Assert.True(shown);
-				Assert.Equal(1, pages);
+				for (int preview = 1; preview <= 2; preview++)
+				{
+					bool shown = false;
+					Ui.Answer("PrintPreviewDialog", f => { shown = true; Ui.Pump(1500); f.Close(); });
+					Ui.Click(main, "menuItemPrintPreview");
+					Assert.True(shown);
+					Assert.Equal(preview * 2 - 1, pages);
+					if (preview == 1)
+						PrintsThePage(main, view);
+				}
 				view.classDoc.m_boolDirty = false;
 			});
 		}

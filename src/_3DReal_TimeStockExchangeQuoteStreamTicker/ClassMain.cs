@@ -2082,7 +2082,11 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
                 printPreviewDlg.Size = new System.Drawing.Size(600, 500);
                 // Preview renders through printDocument_PrintPage too, so it needs the same stored
                 // settings.
+                // Mono's preview leaves its own PrintController on the document; the old one is put
+                // back so that later Print and Preview calls render again.
+                PrintController printController = printDocument.PrintController;
                 printPreviewDlg.ShowDialog();
+                printDocument.PrintController = printController;
                 printPreviewDlg.Dispose();
             }//try
             catch (Exception exc)
