@@ -65,16 +65,18 @@ namespace Tests
 				ClassView view = QuoteChartTests.OpenChart(main, "MSFT", 2);
 				int pages = 0;
 				Ui.Get<PrintDocument>(main, "printDocument").PrintPage += (s, e) => pages++;
-				for (int preview = 1; preview <= 2; preview++)
+				Action preview = () =>
 				{
 					bool shown = false;
 					Ui.Answer("PrintPreviewDialog", f => { shown = true; Ui.Pump(1500); f.Close(); });
 					Ui.Click(main, "menuItemPrintPreview");
 					Assert.True(shown);
-					Assert.Equal(preview * 2 - 1, pages);
-					if (preview == 1)
-						PrintsThePage(main, view);
-				}
+				};
+				preview();
+				Assert.Equal(1, pages);
+				PrintsThePage(main, view);
+				preview();
+				Assert.Equal(3, pages);
 				view.classDoc.m_boolDirty = false;
 			});
 		}
