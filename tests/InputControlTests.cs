@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using _3DReal_TimeStockExchangeQuoteStreamTicker;
@@ -37,7 +38,7 @@ namespace Tests
 				var cases = new[]
 				{
 					Tuple.Create((Control)options.comboBoxTickerSymbol, "Az5.-_~!@#$%^&*()\b", "/+, "),
-					Tuple.Create(Ui.Get<Control>(options, "textBoxSenderEmail"), "aZ9@.-\b", "_ !+"),
+					Tuple.Create(Ui.Get<Control>(options, "textBoxSenderEmail"), "aZ9@.-_\b", " !+"),
 					Tuple.Create(Ui.Get<Control>(options, "textBoxSubjectEmail"), "aZ9-.:_ \b", "@!/"),
 					Tuple.Create(Ui.Get<Control>(options, "textBoxSmtpEmail"), "a.9-@!\b", " "),
 					Tuple.Create(Ui.Get<Control>(options, "textBoxPasswordEmail"), "a!@#\b", " "),
@@ -103,6 +104,18 @@ namespace Tests
 				Assert.Equal("You Must Input Some Ticker Symbol", Error(options.comboBoxTickerSymbol));
 				options.comboBoxTickerSymbol.Text = "IBM";
 				Assert.Equal("", Error(options.comboBoxTickerSymbol));
+			});
+		}
+
+		[Fact]
+		public void AboutPictureBoxPaintsWithoutAnImage()
+		{
+			Ui.Run(() =>
+			{
+				using (PictureBoxClassAbout box = new PictureBoxClassAbout())
+				using (Bitmap bitmap = new Bitmap(50, 50))
+				using (Graphics graphics = Graphics.FromImage(bitmap))
+					Ui.Call(box, "OnPaint", new PaintEventArgs(graphics, new Rectangle(0, 0, 50, 50)));
 			});
 		}
 

@@ -16,6 +16,10 @@ namespace CustomRestrictedInputControls
 		{
 			base.OnPaint( e );
 
+			// With no image assigned there is nothing to draw or fade.
+			if ( Image == null )
+				return;
+
 			// The image is drawn at its own pixel size from the top-left, whatever the control
 			// size.
 			Rectangle p_rectRectangle = new Rectangle(0, 0, Image.Width, Image.Height );

@@ -27,9 +27,9 @@ namespace CustomRestrictedInputControls
 			char key = e.KeyChar;
 			if ( !char.IsControl( key ) ) 
 			{
-				// Allows letters, digits, '@', '-' and '.', plus control keys such as Backspace.
+				// Allows letters, digits, '@', '-', '.' and '_', plus control keys such as Backspace.
 				if ( ((key < 'A') || (key > 'Z')) & ((key < 'a') || (key > 'z')) & ((key < '0') || (key > '9')) &
-					(key != '@') & (key != '-') & (key != '.') )
+					(key != '@') & (key != '-') & (key != '.') & (key != '_') )
 				{
 					e.Handled = true;
 				}
