@@ -16,6 +16,7 @@ intptr_t GetSystemMenu(intptr_t hWnd, int bRevert) { return new_handle(); }
 int InsertMenu(intptr_t hMenu, uint32_t uPosition, uint32_t uFlags, uint32_t uIDNewItem, const char *lpNewItem) { return hMenu != 0; }
 int SetMenuItemBitmaps(intptr_t hMenu, uint32_t uPosition, uint32_t uFlags, intptr_t hBitmapUnChecked, int hBitmapChecked) { return hMenu != 0; }
 intptr_t GetWindowDC(intptr_t hWnd) { return new_handle(); }
+int ReleaseDC(intptr_t hWnd, intptr_t hdc) { return hdc != 0; }
 
 /* gdi32.dll */
 intptr_t CreateCompatibleDC(intptr_t hdc) { return new_handle(); }

@@ -3,6 +3,9 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Text;
 using System.Windows.Forms;
 using _3DReal_TimeStockExchangeQuoteStreamTicker;
 using Xunit;
@@ -12,6 +15,14 @@ namespace Tests
 	public class DocumentTests
 	{
 		const string Saved = "TS-MSFT_RTI-1_CP-1_Email-No.lsq";
+
+		// An object of another type in a document file: it records whether it was ever built.
+		[Serializable]
+		public class Probe
+		{
+			public static bool Built;
+			[OnDeserialized] void Done(StreamingContext context) { Built = true; }
+		}
 
 		static string[] Recent(ClassMain main)
 		{
@@ -36,10 +47,15 @@ namespace Tests
 				Assert.False(Ui.Get<MenuItem>(main, "menuItemRecentFiles").Enabled);
 				ClassView view = QuoteChartTests.OpenChart(main, "MSFT", 1);
 				Assert.True(view.classDoc.m_boolDirty);
+				view.classDoc.m_strPasswordEmail = "s3cret";
 				Ui.Click(main, "menuItemSave");
 				string path = Path.Combine(Ui.Directory, Saved);
 				Assert.True(File.Exists(path));
 				Assert.False(view.classDoc.m_boolDirty);
+				Assert.DoesNotContain("s3cret", File.ReadAllText(path, Encoding.GetEncoding(28591)));
+				ClassDoc saved = new ClassDoc();
+				saved.OpenDocument(path);
+				Assert.Equal("s3cret", saved.m_strPasswordEmail);
 				Assert.Equal(new[] { path }, Recent(main));
 				Assert.True(Ui.Get<MenuItem>(main, "menuItemRecentFiles").Enabled);
 				Assert.Equal(path + "\r\n", File.ReadAllText("Most Recently Used Menus.txt"));
@@ -79,6 +95,30 @@ namespace Tests
 						Assert.Equal(format.Guid, image.RawFormat.Guid);
 				}
 				Assert.Single(Recent(main));
+				view.classDoc.m_boolDirty = false;
+			});
+		}
+
+		[Fact]
+		public void ASaveThatFailsLeavesTheChartChanged()
+		{
+			StandIns.QuotesUp();
+			Ui.Run(() =>
+			{
+				Clean();
+				ClassMain main = QuoteChartTests.Main();
+				ClassView view = QuoteChartTests.OpenChart(main, "MSFT", 1);
+				// A full disk: the file's writes fail once the formatter's output leaves the buffer.
+				System.Diagnostics.Process.Start("ln", "-s /dev/full " + Saved).WaitForExit();
+				// Closing the file fails too and is told in a second message.
+				string told = null;
+				System.Collections.Generic.List<string> closing = null;
+				Ui.Answer("MessageBoxForm", f => { told = Ui.Get<string>(f, "msgbox_text"); closing = Ui.AnswerMessage("OK"); Ui.Get<Button[]>(f, "buttons")[0].PerformClick(); });
+				Ui.Click(main, "menuItemSave");
+				File.Delete(Saved);
+				Assert.StartsWith("Failed to Serialize.", told);
+				Assert.Single(closing);
+				Assert.True(view.classDoc.m_boolDirty);
 				view.classDoc.m_boolDirty = false;
 			});
 		}
@@ -136,7 +176,36 @@ namespace Tests
 				Ui.Click(main, "menuItemOpen");
 				Assert.Equal(new[] { "Live Stock Quotes|Unexpected file format" }, told);
 				Assert.Single(main.MdiChildren.OfType<ClassView>());
+				using (FileStream other = File.Create("chart.lsq"))
+					new BinaryFormatter().Serialize(other, new Probe());
+				told = Ui.AnswerMessage("OK");
+				new ClassDoc().OpenDocument("chart.lsq");
+				Assert.StartsWith("|Failed to Deserialize.", told.Single());
+				Assert.False(Probe.Built);
 				opened.classDoc.m_boolDirty = false;
+			});
+		}
+
+		[Fact]
+		public void AChartWhoseSymbolGetsNoQuoteStillDrawsAndExports()
+		{
+			StandIns.QuotesUp();
+			Ui.Run(() =>
+			{
+				Clean();
+				ClassDoc doc = new ClassDoc();
+				doc.m_strTickerSymbol = "ZZZQ";
+				doc.SaveDocument("chart.lsq");
+				ClassMain main = QuoteChartTests.Main();
+				Ui.AnswerFile(Path.Combine(Ui.Directory, "chart.lsq"), 1);
+				Ui.Click(main, "menuItemOpen");
+				ClassView view = main.MdiChildren.OfType<ClassView>().Single();
+				Assert.Empty(view.classDoc.m_hashTableAllRecordsOnGraphBars);
+				using (Bitmap panel = new Bitmap(100, 100))
+					Ui.Call(view, "panelGraph_Paint", view.panelGraph, new PaintEventArgs(Graphics.FromImage(panel), new Rectangle(0, 0, 100, 100)));
+				main.SaveIn9GraphicsFormat("chart.png", ImageFormat.Png);
+				Assert.True(File.Exists("chart.png"));
+				view.classDoc.m_boolDirty = false;
 			});
 		}
 
@@ -170,6 +239,31 @@ namespace Tests
 				Assert.Empty(Recent(main));
 				Assert.False(Ui.Get<MenuItem>(main, "menuItemRecentFiles").Enabled);
 				Assert.False(File.Exists("Most Recently Used Menus.txt"));
+			});
+		}
+
+		[Fact]
+		public void RecentFilesHoldMoreThan255Paths()
+		{
+			Ui.Run(() =>
+			{
+				Clean();
+				string folder = Path.Combine(Ui.Directory, "recent");
+				Directory.CreateDirectory(folder);
+				string[] paths = Enumerable.Range(0, 300).Select(i => Path.Combine(folder, i + ".lsq")).ToArray();
+				ClassMain main = QuoteChartTests.Main();
+				foreach (string path in paths)
+				{
+					File.WriteAllText(path, "");
+					main.menuItemMRU_Make(path);
+				}
+				Assert.Equal(paths, Recent(main));
+				main.Dispose();
+				main = QuoteChartTests.Main();
+				Assert.Equal(paths, Recent(main));
+				Assert.Equal(paths, File.ReadAllLines("Most Recently Used Menus.txt"));
+				Directory.Delete(folder, true);
+				Clean();
 			});
 		}
 	}

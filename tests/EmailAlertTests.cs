@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Linq;
 using System.Windows.Forms;
 using _3DReal_TimeStockExchangeQuoteStreamTicker;
@@ -116,6 +118,29 @@ namespace Tests
 				Assert.Equal(1439, view.classDoc.m_uint16CountNumberAlertsEmail);
 				Assert.Equal(4, Directory.GetFiles(Mailbox).Length);
 				view.classDoc.m_boolDirty = false;
+			});
+		}
+
+		[Fact]
+		public void QuotesAreReadAlikeUnderAPointDecimalCulture()
+		{
+			MailUp();
+			Ui.Run(() =>
+			{
+				CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+				try
+				{
+					ClassMain main = QuoteChartTests.Main();
+					ClassView view = Ok(main, AlertQuery(main, "radioButtonLessLastTradeEmail", 1000m, false, 0m));
+					Assert.Single(Directory.GetFiles(Mailbox));
+					Assert.Equal((int)double.Parse(view.classDoc.m_strLastTrade, CultureInfo.InvariantCulture) + 25, Ui.Get<VScrollBar>(view, "vScrollBar").Maximum);
+					view.classDoc.m_boolDirty = false;
+				}
+				finally
+				{
+					Thread.CurrentThread.CurrentCulture = culture;
+				}
 			});
 		}
 

@@ -3,7 +3,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 	using System;
 	using System.Collections;
 	using System.Drawing;
+	using System.Runtime.Serialization;
 	using System.Runtime.Serialization.Formatters.Binary;
+	using System.Security.Cryptography;
+	using System.Text;
 	using System.Windows.Forms;
 	using System.IO;
 
@@ -183,7 +186,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 					myFormat.Serialize( myStream, this.m_strSmtpEmail );
 					myFormat.Serialize( myStream, this.m_strPop3Email );
 					myFormat.Serialize( myStream, this.m_strUserNameEmail );
-					myFormat.Serialize( myStream, this.m_strPasswordEmail );
+					myFormat.Serialize( myStream, Convert.ToBase64String( ProtectedData.Protect( Encoding.UTF8.GetBytes( this.m_strPasswordEmail ), null, DataProtectionScope.CurrentUser ) ) );
 					myFormat.Serialize( myStream, this.m_byteLessOrEqualOrMoreLastTrade );
 					myFormat.Serialize( myStream, this.m_decimalConditionalNumberEmail );
 					myFormat.Serialize( myStream, this.m_byteTurnOnOrTurnOffAlertsEmail );
@@ -210,6 +213,8 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 					myFormat.Serialize( myStream, this.m_intMinute  );
 					myFormat.Serialize( myStream, this.m_intSecond  );
 					myFormat.Serialize( myStream, this.m_strCounter  );
+					myStream.Flush();
+					m_boolDirty = false;
 				}
 				catch(Exception ex)
 				{
@@ -217,7 +222,6 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 				}
 				finally
 				{
-					m_boolDirty = false;
 					myStream.Close();
 				}
 			}
@@ -232,6 +236,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			{
 				Stream myStream=File.Open( fileName, FileMode.Open  );
 				BinaryFormatter myFormat = new BinaryFormatter();
+				myFormat.Binder = new DocumentBinder();
 				try
 				{
 					this.m_strTickerSymbol = ( string )myFormat.Deserialize( myStream );
@@ -260,7 +265,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 					this.m_strSmtpEmail = ( string )myFormat.Deserialize( myStream );
 					this.m_strPop3Email = ( string )myFormat.Deserialize( myStream );
 					this.m_strUserNameEmail = ( string )myFormat.Deserialize( myStream );
-					this.m_strPasswordEmail = ( string )myFormat.Deserialize( myStream );
+					this.m_strPasswordEmail = UnprotectPassword( ( string )myFormat.Deserialize( myStream ) );
 					this.m_byteLessOrEqualOrMoreLastTrade = ( byte )myFormat.Deserialize( myStream );
 					this.m_decimalConditionalNumberEmail = ( decimal )myFormat.Deserialize( myStream );
 					this.m_byteTurnOnOrTurnOffAlertsEmail = ( byte )myFormat.Deserialize( myStream );
@@ -300,6 +305,36 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			catch(Exception ex)
 			{
 				MessageBox.Show("Failed to Open for Load. Reason: " + ex.ToString()  );
+			}
+		}
+		// The password is kept protected for the current user; a document saved before that holds it as plain text.
+		private static string UnprotectPassword( string stored )
+		{
+			try
+			{
+				return Encoding.UTF8.GetString( ProtectedData.Unprotect( Convert.FromBase64String( stored ), null, DataProtectionScope.CurrentUser ) );
+			}
+			catch(Exception)
+			{
+				return stored;
+			}
+		}
+		// Binds only the types that SaveDocument writes, so a file cannot make the formatter build any other object.
+		private class DocumentBinder : SerializationBinder
+		{
+			private static readonly Type[] documentTypes = { typeof(bool), typeof(byte), typeof(ushort), typeof(int), typeof(decimal), typeof(Hashtable),
+				typeof(Color), typeof(Color[]), typeof(PointF), typeof(PointF[]), typeof(Font), typeof(FontStyle), typeof(GraphicsUnit) };
+
+			public override Type BindToType( string assemblyName, string typeName )
+			{
+				foreach(Type type in documentTypes)
+				{
+					if(type.FullName == typeName)
+					{
+						return type;
+					}
+				}
+				throw new SerializationException("Unexpected type in document: " + typeName);
 			}
 		}
 		

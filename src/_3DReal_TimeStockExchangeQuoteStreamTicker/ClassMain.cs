@@ -114,6 +114,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
         [DllImport("user32.dll")]
         public static extern IntPtr GetWindowDC(IntPtr hWnd);
 
+        //------------------------Return value is "1 if released"--Parameters are "handle of window" and "its DC"
+        [DllImport("user32.dll")]
+        public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
         //------------------------Return value is "handle of DC"-------------Parameter is "handle of DC"
         [DllImport("gdi32.dll")]
         public static extern IntPtr CreateCompatibleDC(IntPtr hdc);
@@ -1445,10 +1449,11 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
             // do not jump the counter.
             string strCounter = (DateTime.UtcNow - startDateTime).ToString();
 
-            // TimeSpan text carries a seven-digit fraction. Removing the dot plus seven digits
-            // leaves whole seconds, for example "00:01:05.1234567" becomes "00:01:05". Spans of a
-            // day or more keep their "d." prefix.
-            m_strCounter = strCounter.Remove(strCounter.LastIndexOf('.'), 8);
+            // TimeSpan text carries a seven-digit fraction, except on an exact second. Removing
+            // the dot plus seven digits leaves whole seconds, for example "00:01:05.1234567"
+            // becomes "00:01:05". Spans of a day or more keep their "d." prefix.
+            int fractionIndex = strCounter.IndexOf('.', strCounter.Length - 8);
+            m_strCounter = fractionIndex < 0 ? strCounter : strCounter.Remove(fractionIndex, 8);
         }//End Of MakeCounterForClassMain
 
         //Invoking if Mouse Click in ToolBar Buttons
@@ -1615,10 +1620,9 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 
             // No dialog is shown. The relative name is resolved against the current directory, and
             // Path.GetFullPath below records that same location in the recent list.
+            // SaveDocument clears m_boolDirty only once the whole document is written, so a failed
+            // save leaves the document marked dirty.
             classView.classDoc.SaveDocument(file.FileName);
-            // Cleared only after the write returns, so a throwing save leaves the document marked
-            // dirty.
-            classView.classDoc.m_boolDirty = false;
             menuItemMRU_Make(Path.GetFullPath(file.FileName));
             file.Dispose();
         }//End Of Menu_File_Save_Click
@@ -1783,6 +1787,8 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
             aStringTexture.Dispose();
             aStringTimeTextureBrush.Dispose();
             aStringGrayBrush.Dispose();
+            gSaveAsImage.Dispose();
+            formGraphics.Dispose();
         }//End Of SaveIn9GraphicsFormat
 
         /// <summary>
@@ -1817,9 +1823,11 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
             revpoints[3] = new Point(classView.panelGraph.Location.X, classView.panelGraph.Location.Y + height);
             PathGradientBrush revpath = new PathGradientBrush(revpoints);
             // The background colours come from the bar last picked in the view: index 3 slot 3 is
-            // the centre colour and index 5 the surround colours.
-            revpath.CenterColor = ((Color[][])classView.classDoc.m_hashTableAllColorsOnGraphBars[classView.m_intRememberWhichGraphicBarIsPressedForbackground])[3][3];
-            revpath.SurroundColors = ((Color[][])classView.classDoc.m_hashTableAllColorsOnGraphBars[classView.m_intRememberWhichGraphicBarIsPressedForbackground])[5];
+            // the centre colour and index 5 the surround colours. Before that bar exists, the
+            // document's own colours stand in.
+            Color[][] backgroundColors = (Color[][])classView.classDoc.m_hashTableAllColorsOnGraphBars[classView.m_intRememberWhichGraphicBarIsPressedForbackground];
+            revpath.CenterColor = backgroundColors != null ? backgroundColors[3][3] : classView.classDoc.m_colorsCenters[3];
+            revpath.SurroundColors = backgroundColors != null ? backgroundColors[5] : classView.classDoc.m_colorsBackground;
             graph.FillRectangle(revpath, classView.panelGraph.ClientRectangle);
             revpath.Dispose();
 
@@ -2003,8 +2011,9 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
             revpoints[2] = new Point(classView.panelGraph.Location.X + width, classView.panelGraph.Location.Y + height);
             revpoints[3] = new Point(classView.panelGraph.Location.X, classView.panelGraph.Location.Y + height);
             PathGradientBrush revpath = new PathGradientBrush(revpoints);
-            revpath.CenterColor = ((Color[][])classView.classDoc.m_hashTableAllColorsOnGraphBars[classView.m_intRememberWhichGraphicBarIsPressedForbackground])[3][3];
-            revpath.SurroundColors = ((Color[][])classView.classDoc.m_hashTableAllColorsOnGraphBars[classView.m_intRememberWhichGraphicBarIsPressedForbackground])[5];
+            Color[][] backgroundColors = (Color[][])classView.classDoc.m_hashTableAllColorsOnGraphBars[classView.m_intRememberWhichGraphicBarIsPressedForbackground];
+            revpath.CenterColor = backgroundColors != null ? backgroundColors[3][3] : classView.classDoc.m_colorsCenters[3];
+            revpath.SurroundColors = backgroundColors != null ? backgroundColors[5] : classView.classDoc.m_colorsBackground;
             graph.FillRectangle(revpath, classView.panelGraph.ClientRectangle);
             revpath.Dispose();
 
@@ -2327,7 +2336,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
             MenuItem mi = (MenuItem)sender;
 
             # region GetImages
-            int imageIndex = 0;
+            int imageIndex = -1;
             Font font = SystemInformation.MenuFont;
             SolidBrush brush = null;
 
@@ -2821,7 +2830,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
             SelectObject(hDC2, hBmp);
             DeleteObject(hBitmap);
             DeleteDC(hDC2);
-            DeleteDC(hDC1);
+            ReleaseDC(this.Handle, hDC1);
             bw.Dispose();
         }//End Of DrawTrayIconInCaption
 
@@ -2878,7 +2887,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 		 * that no longer exist. If nothing is saved the list is disabled*/
         private void menuItemMRU_Init()
         {
-            byte MRUcount = 0;
+            int MRUcount = 0;
             string specifiedInfo;
             ArrayList fileExistsOrNot = new ArrayList();
 
@@ -2951,7 +2960,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
         {
             // A path is added only if no existing item has the same text, compared
             // case-insensitively.
-            byte MRUcount = 0;
+            int MRUcount = 0;
             int recentFilesCount = menuItemRecentFiles.MenuItems.Count;
 
             if (recentFilesCount > 0)

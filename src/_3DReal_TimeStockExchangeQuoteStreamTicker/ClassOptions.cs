@@ -1329,14 +1329,15 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			string strUpperCase;
 
 			// If the file is missing or unreadable, the catch block fills the combo with a fixed
-			// default list. The list used for rewriting the file stays empty in that case.
+			// default list and leaves the file as it is.
+			StreamReader readLine = null;
 			try
 			{
 				// Initialize temporary variable.
 				int intWordLength = 0;
 
 				// Load all ticker symbols that were saved in "Ticker Symbols List.txt" file.
-				StreamReader readLine = new StreamReader
+				readLine = new StreamReader
 					(this.classMain.m_strCurrentProgramDirectory + 
 					@"\Ticker Symbols List.txt");
 
@@ -1461,6 +1462,11 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			} // End try
 			catch // Create a preliminary comboBoxTickerSymbol array of items.
 			{
+				if(readLine != null)
+				{
+					readLine.Close();
+				}
+
 				// This is a default array.
 				this.comboBoxTickerSymbol.Items.Clear();
 				// Fallback list, used only when reading the file throws.
@@ -1480,6 +1486,9 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 						"VRSN",		// VERISIGN
 						"YHOO"		// Yahoo
 					}); // End the class ComboBox items populated with symbols.
+
+				// A file that could not be read is not rewritten, so its symbols are kept.
+				return;
 			} // End catch here a default array.
 
 			// Rewrite the file with the collected symbols.
@@ -1487,8 +1496,8 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			{
 				// Assign back to zero the count key variable.
 				intCountFirst = 0;
-				// After a read failure this count is 0. The old file is then deleted and nothing
-				// new is written, so the default list never reaches the file.
+				// With no valid symbols read this count is 0. The old file is then deleted and
+				// nothing new is written, so the default list never reaches the file.
 				intCountSecond = arrayListTickerSymbolList.Count;
 
 				// Delete existing file.

@@ -76,6 +76,11 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 		private bool m_boolLeftMouseButtonClickOnEmptyBackgroundForScrollGraph;
 		public bool m_boolSelectedTickerSymbolIsExistingOrNot;
 
+		/// <summary>
+		/// Quotes are kept with a decimal comma ('.' is turned into ','), so they are read with one whatever the culture.
+		/// </summary>
+		private static readonly System.Globalization.NumberFormatInfo numberFormatDecimalComma = new System.Globalization.CultureInfo("bg-BG", false).NumberFormat;
+
 
 		public ClassView(ClassMain classMain, ClassDoc classDoc, int currentIndexOfGraphBar)
 		{
@@ -774,6 +779,9 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 						toolTip.Active = false;
 						m_intClickOnElementOnGraphBar = Convert.ToInt32(((string[])classDoc.m_hashTableAllRecordsOnGraphBars[i])[17], 10);
 						this.Cursor = Cursors.Hand;
+						gp1.Dispose();
+						gp2.Dispose();
+						gp3.Dispose();
 						break;
 					}
 					else
@@ -865,8 +873,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 
 			PathGradientBrush pathBrushForBackground = new PathGradientBrush(areaGradient);
 
-			pathBrushForBackground.CenterColor = ((System.Drawing.Color[][])classDoc.m_hashTableAllColorsOnGraphBars[m_intRememberWhichGraphicBarIsPressedForbackground])[3][3];
-			pathBrushForBackground.SurroundColors = ((System.Drawing.Color[][])classDoc.m_hashTableAllColorsOnGraphBars[m_intRememberWhichGraphicBarIsPressedForbackground])[5];
+			// Until the remembered bar exists (no download has stored it), the document's own colours are used.
+			Color[][] backgroundColors = (Color[][])classDoc.m_hashTableAllColorsOnGraphBars[m_intRememberWhichGraphicBarIsPressedForbackground];
+			pathBrushForBackground.CenterColor = backgroundColors != null ? backgroundColors[3][3] : classDoc.m_colorsCenters[3];
+			pathBrushForBackground.SurroundColors = backgroundColors != null ? backgroundColors[5] : classDoc.m_colorsBackground;
 
 			panelGraphic.FillRectangle(pathBrushForBackground, panelGraph.ClientRectangle);
 			pathBrushForBackground.Dispose();
@@ -876,7 +886,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			int horizontalBarLocation = hScrollBar.Value*(-1);
 			for(int j = (classDoc.m_hashTableAllRecordsOnGraphBars.Count-1); j >= 0; j--)
 			{
-				double valueForLine = Convert.ToDouble(((string[])classDoc.m_hashTableAllRecordsOnGraphBars[j])[2]);
+				double valueForLine = Convert.ToDouble(((string[])classDoc.m_hashTableAllRecordsOnGraphBars[j])[2], numberFormatDecimalComma);
 
 				double colorValueForLine = ((double)panelGraph.Height)-
 					valueForLine- vScrollBar.Value*(-1) - 6d/*Size of character and z*/;
@@ -1057,7 +1067,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 					{
 						if(classDoc.m_byteLessOrEqualOrMoreLastTrade == 1)
 						{
-							if(Convert.ToDecimal(strLastTrade) < classDoc.m_decimalConditionalNumberEmail)
+							if(Convert.ToDecimal(strLastTrade, numberFormatDecimalComma) < classDoc.m_decimalConditionalNumberEmail)
 							{
 								AlertsByEmail();
 								classDoc.m_uint16CountNumberAlertsEmail--;
@@ -1066,7 +1076,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 						}
 						else if(classDoc.m_byteLessOrEqualOrMoreLastTrade == 2)
 						{
-							if(Convert.ToDecimal(strLastTrade) == classDoc.m_decimalConditionalNumberEmail)
+							if(Convert.ToDecimal(strLastTrade, numberFormatDecimalComma) == classDoc.m_decimalConditionalNumberEmail)
 							{
 								AlertsByEmail();
 								classDoc.m_uint16CountNumberAlertsEmail--;
@@ -1075,7 +1085,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 						}
 						else if(classDoc.m_byteLessOrEqualOrMoreLastTrade == 3)
 						{
-							if(Convert.ToDecimal(strLastTrade) > classDoc.m_decimalConditionalNumberEmail)
+							if(Convert.ToDecimal(strLastTrade, numberFormatDecimalComma) > classDoc.m_decimalConditionalNumberEmail)
 							{
 								AlertsByEmail();
 								classDoc.m_uint16CountNumberAlertsEmail--;
@@ -1091,7 +1101,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 
 							if(classDoc.m_byteLessOrEqualOrMoreLastTrade == 1)
 							{
-								if(Convert.ToDecimal(strLastTrade) < classDoc.m_decimalConditionalNumberEmail)
+								if(Convert.ToDecimal(strLastTrade, numberFormatDecimalComma) < classDoc.m_decimalConditionalNumberEmail)
 								{
 									AlertsByEmail();
 									classDoc.m_uint16CountNumberAlertsEmail--;
@@ -1100,7 +1110,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 							}
 							else if(classDoc.m_byteLessOrEqualOrMoreLastTrade == 2)
 							{
-								if(Convert.ToDecimal(strLastTrade) == classDoc.m_decimalConditionalNumberEmail)
+								if(Convert.ToDecimal(strLastTrade, numberFormatDecimalComma) == classDoc.m_decimalConditionalNumberEmail)
 								{
 									AlertsByEmail();
 									classDoc.m_uint16CountNumberAlertsEmail--;
@@ -1109,7 +1119,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 							}
 							else if(classDoc.m_byteLessOrEqualOrMoreLastTrade == 3)
 							{
-								if(Convert.ToDecimal(strLastTrade) > classDoc.m_decimalConditionalNumberEmail)
+								if(Convert.ToDecimal(strLastTrade, numberFormatDecimalComma) > classDoc.m_decimalConditionalNumberEmail)
 								{
 									AlertsByEmail();
 									classDoc.m_uint16CountNumberAlertsEmail--;
@@ -1123,21 +1133,21 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 				{
 					if(classDoc.m_byteLessOrEqualOrMoreLastTrade == 1)
 					{
-						if(Convert.ToDecimal(strLastTrade) < classDoc.m_decimalConditionalNumberEmail)
+						if(Convert.ToDecimal(strLastTrade, numberFormatDecimalComma) < classDoc.m_decimalConditionalNumberEmail)
 						{
 							AlertsByEmail();
 						}
 					}
 					else if(classDoc.m_byteLessOrEqualOrMoreLastTrade == 2)
 					{
-						if(Convert.ToDecimal(strLastTrade) == classDoc.m_decimalConditionalNumberEmail)
+						if(Convert.ToDecimal(strLastTrade, numberFormatDecimalComma) == classDoc.m_decimalConditionalNumberEmail)
 						{
 							AlertsByEmail();
 						}
 					}
 					else if(classDoc.m_byteLessOrEqualOrMoreLastTrade == 3)
 					{
-						if(Convert.ToDecimal(strLastTrade) > classDoc.m_decimalConditionalNumberEmail)
+						if(Convert.ToDecimal(strLastTrade, numberFormatDecimalComma) > classDoc.m_decimalConditionalNumberEmail)
 						{
 							AlertsByEmail();
 						}
@@ -1331,7 +1341,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			string temp = updatedValuesArray[2];
 			temp = temp.Replace('.', ',');
 			updatedValuesArray[2] = temp;
-			double upperBoundValue = Convert.ToDouble(temp);
+			double upperBoundValue = Convert.ToDouble(temp, numberFormatDecimalComma);
 			vScrollBar.Minimum = 0;
 			if(classDoc.m_hashTableAllRecordsOnGraphBars.Count == 0)
 			{
@@ -1340,7 +1350,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			else
 			{
 				double lowerBoundValue
-					= Convert.ToDouble(((string[])classDoc.m_hashTableAllRecordsOnGraphBars[0])[2]);
+					= Convert.ToDouble(((string[])classDoc.m_hashTableAllRecordsOnGraphBars[0])[2], numberFormatDecimalComma);
 				if(lowerBoundValue > upperBoundValue)
 				{
 					vScrollBar.Maximum = (int)Convert.ToDouble(lowerBoundValue)+25;
@@ -1411,7 +1421,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			string Domain = firstPartDomain+tickerSymbol+middlePartGetValueExpression;
 			#endregion
 			System.Net.HttpWebRequest request;
-			System.Net.HttpWebResponse response;
+			System.Net.HttpWebResponse response = null;
 			StreamReader sr;
 			string data;
 			
@@ -1445,6 +1455,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			{
 				toolTip.SetToolTip(panelGraph, ex.ToString());
 				labelLastTrade.Text = classDoc.m_strLastTrade = "0.01";
+				if(response != null)
+				{
+					response.Close();
+				}
 				return status;
 			}
 		}
@@ -1467,7 +1481,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			string Domain = firstPartDomain+tickerSymbol+middlePartGetValueExpression;
 			#endregion
 			System.Net.HttpWebRequest request;
-			System.Net.HttpWebResponse response;
+			System.Net.HttpWebResponse response = null;
 			StreamReader sr;
 			string data;
 			
@@ -1501,6 +1515,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			{
 				toolTip.SetToolTip(panelGraph, ex.ToString());
 				labelLastTrade.Text = classDoc.m_strLastTrade = "0.01";
+				if(response != null)
+				{
+					response.Close();
+				}
 				return status;
 			}
 		}
@@ -1521,7 +1539,7 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			string Domain = firstPartDomain+tickerSymbol+middlePartGetValueExpression;
 
 			System.Net.HttpWebRequest request;
-			System.Net.HttpWebResponse response;
+			System.Net.HttpWebResponse response = null;
 			StreamReader sr;
 			string data;
 			
@@ -1553,6 +1571,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 			{
 				toolTip.SetToolTip(panelGraph, ex.ToString());
 				labelLastTrade.Text = classDoc.m_strLastTrade = "0.01";
+				if(response != null)
+				{
+					response.Close();
+				}
 				return status;
 			}
 		}
@@ -2105,6 +2127,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 				{
 					toolTip.SetToolTip(panelGraph, "Unexpected exception : " + e.ToString());
 				}
+				finally
+				{
+					socket.Close();
+				}
 			}
 			catch(Exception eOuterTry)
 			{
@@ -2183,6 +2209,10 @@ namespace _3DReal_TimeStockExchangeQuoteStreamTicker
 				catch(Exception e)
 				{
 					toolTip.SetToolTip(panelGraph, "Unexpected exception : " + e.ToString());
+				}
+				finally
+				{
+					socket.Close();
 				}
 			}
 			catch(Exception eOuterTry)
